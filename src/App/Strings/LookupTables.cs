@@ -8,9 +8,9 @@ namespace App.Strings
 		/// Every table has a fixed size, and Setup fills them when the object is constructed.
 		/// </summary>
 		private uint[,] mapping = new uint[100,100];
-		private uint[] cluster0 = new uint[128];
-		private uint[] cluster1 = new uint[256];
-		private uint[] cluster3 = new uint[512];
+		private uint[] cluster0 = new uint[929];
+		private uint[] cluster1 = new uint[929];
+		private uint[] cluster3 = new uint[929];
 		#endregion Variables
 
 		#region Constructors

@@ -59,6 +59,7 @@ namespace App.Strings
 		private ErrorCodes		encodeResult;
 		private bool			macroPdf;
 		private int				macroFileSize;
+		private int				macroChecksum;
 		private SolidBrush		foreBrush;
 		private SolidBrush		backBrush;
 		private ErrorCodes		drawResult;
@@ -123,6 +124,7 @@ namespace App.Strings
 			actualRows			= 0;
 			actualColumns			= 0;
 			macroFileSize			= 0;
+			macroChecksum			= 0;
 			encoded			= false;
 
 			// Both results start as EC_FAIL before any draw or size call has run.
