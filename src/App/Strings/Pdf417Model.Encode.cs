@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Text.RegularExpressions;
 using Barcodes.PDF417;
 namespace App.Strings
 {
@@ -35,9 +36,10 @@ namespace App.Strings
 			if (string.IsNullOrEmpty(dataToEncode))
 				return ErrorCodes.EC_NO_DATA;
 			ErrorCodes result = encoder.Encode(dataToEncode, compactionMode, values);
-			if (result != ErrorCodes.EC_SUCCESS)
+			ValueList block = new ValueList(0);
+			if (result != ErrorCodes.EC_SUCCESS || (macroPdf && (result = MacroBlock(block)) != ErrorCodes.EC_SUCCESS))
 				return result;
-			int data = values.Count + 1;
+			int data = values.Count + block.Count + 1;
 			int level = (int)errorCorrectionLevel;
 			if (level < 0)
 				level = data <= 40 ? 2 : data <= 160 ? 3 : data <= 320 ? 4 : 5;
@@ -57,10 +59,11 @@ namespace App.Strings
 			if (rows * columns < total)
 				return ErrorCodes.EC_DATA_TOO_LARGE;
 
-			// The symbol length descriptor, the data, then padding up to the error correction.
+			// The symbol length descriptor, the data, padding, then any Macro PDF417 block.
 			values.Insert(0, rows * columns - check);
-			while (values.Count < rows * columns - check)
+			while (values.Count < rows * columns - check - block.Count)
 				values.Add((int)TextLatch);
+			values.AddRange(block);
 			AddErrorCorrection(check);
 			actualRows = (short)rows;
 			actualColumns = (short)columns;
@@ -72,16 +75,54 @@ namespace App.Strings
 			for (int row = 0; row < rows; row++)
 			{
 				int x = Put(LookupTables.StartPattern, 17, 0, row);
-				int cluster = row % 3, block = 30 * (row / 3);
+				int cluster = row % 3, group = 30 * (row / 3);
 				int[] indicators = { (rows - 1) / 3, level * 3 + (rows - 1) % 3, columns - 1 };
-				x = Put(tables.Pattern(row, block + indicators[cluster]), 17, x, row);
+				x = Put(tables.Pattern(row, group + indicators[cluster]), 17, x, row);
 				for (int column = 0; column < columns; column++)
 					x = Put(tables.Pattern(row, (int)values[row * columns + column]), 17, x, row);
 				if (compactPdf)
 					Put(1, 1, x, row);
 				else
-					Put(LookupTables.StopPattern, 18, Put(tables.Pattern(row, block + indicators[(cluster + 2) % 3]), 17, x, row), row);
+					Put(LookupTables.StopPattern, 18, Put(tables.Pattern(row, group + indicators[(cluster + 2) % 3]), 17, x, row), row);
 			}
+			return ErrorCodes.EC_SUCCESS;
+		}
+
+		/// <summary>
+		/// Builds the Macro PDF417 control block: the segment index, the file ID, each optional
+		/// field that is set, and the terminator on the last segment.
+		/// </summary>
+		private ErrorCodes MacroBlock(ValueList block)
+		{
+			// An unset (-1) segment count or index takes its default.
+			int count = macroSegmentCount < 0 ? segmentCountDefault : macroSegmentCount;
+			int index = macroSegmentIdx < 0 ? segmentIndexDefault : macroSegmentIdx;
+			if (count < 1 || count > 99999 || index < 1 || index > count)
+				return ErrorCodes.EC_BAD_SEGMENT;
+			// A checksum has 16 bits.
+			if (macroChecksum > ushort.MaxValue)
+				return ErrorCodes.EC_BAD_MACRO_FIELD;
+			if (macroFileId == null || !Regex.IsMatch(macroFileId, "^([0-8][0-9][0-9])+$"))
+				return ErrorCodes.EC_BAD_FILE_ID;
+			block.Add((int)MacroBegin);
+			// The standard counts the segment index from 0, in two codewords.
+			encoder.Field((index - 1).ToString("D5"), true, block);
+			for (int i = 0; i < macroFileId.Length; i += 3)
+				block.Add(int.Parse(macroFileId.Substring(i, 3)));
+			string[] fields = { macroFileName, macroSegmentCount < 0 ? null : count.ToString(), macroTimeStamp, macroSender, macroAddressee,
+				macroFileSize == 0 ? null : macroFileSize.ToString(), macroChecksum == 0 ? null : macroChecksum.ToString() };
+			for (int field = 0; field < fields.Length; field++)
+			{
+				if (string.IsNullOrEmpty(fields[field]))
+					continue;
+				block.Add((int)MacroOptionalField);
+				block.Add(field);
+				// The file name, sender and addressee are text, the others numbers.
+				if (!encoder.Field(fields[field], field != 0 && field != 3 && field != 4, block))
+					return ErrorCodes.EC_BAD_MACRO_FIELD;
+			}
+			if (index == count)
+				block.Add((int)MacroTerminator);
 			return ErrorCodes.EC_SUCCESS;
 		}
 
