@@ -57,7 +57,7 @@ namespace Barcodes.PDF417.Tests
 		}
 
 		[Theory]
-		[InlineData(CompactionModes.cmText, "Hello, World! {PDF417}\r\n~caf\u00e9 12345")]
+		[InlineData(CompactionModes.cmText, "a;<>\u00e9b Hello, World! {PDF417}\r\n~caf\u00e9 12345")]
 		[InlineData(CompactionModes.cmBinary, "\u0000\u0001\u00ff\u0080binary\u00e9\u007f")]
 		[InlineData(CompactionModes.cmNumeric, "000123456789012345678901234567890123456789012345678901234567890")]
 		[InlineData(CompactionModes.cmAuto, "Invoice 4711: 12345678901234567890 paid \u0000\u00ff\u0001\u0002\u0003\u0004\u0005 in full.")]

@@ -93,6 +93,9 @@ namespace App.Strings
 			return true;
 		}
 
+		/// <summary>
+		/// Whether every character is an ISO 8859-1 byte.
+		/// </summary>
 		private static bool Latin1(string data)
 		{
 			foreach (char c in data)
