@@ -71,6 +71,7 @@ namespace App.Strings
 			// Each row: start, left row indicator, data, right row indicator and stop; compact
 			// rows end in one bar after the data.
 			int width = compactPdf ? 17 * columns + 35 : 17 * columns + 69;
+			bitmap?.Dispose();
 			bitmap = new Bitmap(width, rows);
 			for (int row = 0; row < rows; row++)
 			{

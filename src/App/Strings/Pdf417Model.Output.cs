@@ -131,10 +131,12 @@ namespace App.Strings
 				image.SetResolution(lRes, lRes);
 				try
 				{
-					EncoderParameters quality = new EncoderParameters(1);
-					quality.Param[0] = new EncoderParameter(System.Drawing.Imaging.Encoder.Quality, (long)jpegQuality);
 					if (formats[kind] == ImageFormat.Jpeg)
+					{
+						EncoderParameters quality = new EncoderParameters(1);
+						quality.Param[0] = new EncoderParameter(System.Drawing.Imaging.Encoder.Quality, (long)jpegQuality);
 						image.Save(fileName, Array.Find(ImageCodecInfo.GetImageEncoders(), codec => codec.FormatID == ImageFormat.Jpeg.Guid), quality);
+					}
 					else
 						image.Save(fileName, formats[kind]);
 				}
