@@ -8,11 +8,11 @@ namespace Barcodes.PDF417.Tests
 	public class PropertyTests
 	{
 		/// <summary>
-		/// Every setting raises its XxxChanged event before the value is stored, only on a change;
+		/// Every setting raises its XxxChanged event after the value is stored, only on a change;
 		/// JPEGQuality does not repaint and FreezeEncode repaints only when turned off.
 		/// </summary>
 		[Fact]
-		public void SettingRaisesItsEventBeforeStoringAndOnlyOnChange()
+		public void SettingRaisesItsEventAfterStoringAndOnlyOnChange()
 		{
 			using (var form = new Form())
 			{
@@ -27,14 +27,14 @@ namespace Barcodes.PDF417.Tests
 					var changed = typeof(PDF417CFControl).GetEvent(property.Name + "Changed");
 					if (changed == null || property.DeclaringType != typeof(PDF417CFControl) || property.Name.EndsWith("Color"))
 						continue;
-					object old = property.GetValue(control), seen = null, fresh = Other(old);
+					object seen = null, fresh = Other(property.GetValue(control));
 					int raised = 0;
 					EventHandler handler = (s, e) => { raised++; seen = property.GetValue(control); };
 					changed.AddEventHandler(control, handler);
 					repaints = 0;
 					property.SetValue(control, fresh);
 					Assert.True(raised == 1, property.Name);
-					Assert.Equal(old, seen);
+					Assert.Equal(fresh, seen);
 					Assert.Equal(fresh, property.GetValue(control));
 					Assert.Equal(property.Name == "JPEGQuality" || property.Name == "FreezeEncode" ? 0 : 1, repaints);
 					property.SetValue(control, fresh);

@@ -730,9 +730,8 @@ namespace Barcodes.PDF417
 				// holds for every setter below.
 				if (model.DataToEncode != value)
 				{
-					// Raise PrePropChangeEvent
-					this.OnDataToEncodeChanged();
 					model.DataToEncode = value;
+					this.OnDataToEncodeChanged();
 					// Queues a repaint; the barcode is redrawn from the new value in the next
 					// OnPaint.
 					Invalidate();
@@ -753,9 +752,8 @@ namespace Barcodes.PDF417
 			{
 				if (model.CompactionMode != value)
 				{
-					// Raise PrePropChangeEvent
-					this.OnCompactionModeChanged();
 					model.CompactionMode = value;
+					this.OnCompactionModeChanged();
 					Invalidate();
 				}
 			}
@@ -774,9 +772,8 @@ namespace Barcodes.PDF417
 			{
 				if (model.ErrorCorrectionLevel != value)
 				{
-					// Raise PrePropChangeEvent
-					this.OnErrorCorrectionLevelChanged();
 					model.ErrorCorrectionLevel = value;
+					this.OnErrorCorrectionLevelChanged();
 					Invalidate();
 				}
 			}
@@ -795,9 +792,8 @@ namespace Barcodes.PDF417
 			{
 				if (model.DataColumns != value)
 				{
-					// Raise PrePropChangeEvent
-					this.OnDataColumnsChanged();
 					model.DataColumns = value;
+					this.OnDataColumnsChanged();
 					Invalidate();
 				}
 			}
@@ -816,9 +812,8 @@ namespace Barcodes.PDF417
 			{
 				if (model.DataRows != value)
 				{
-					// Raise PrePropChangeEvent
-					this.OnDataRowsChanged();
 					model.DataRows = value;
+					this.OnDataRowsChanged();
 					Invalidate();
 				}
 			}
@@ -837,9 +832,8 @@ namespace Barcodes.PDF417
 			{
 				if (model.CompactPDF != value)
 				{
-					// Raise PrePropChangeEvent
-					this.OnCompactPDFChanged();
 					model.CompactPDF = value;
+					this.OnCompactPDFChanged();
 					Invalidate();
 				}
 			}
@@ -858,9 +852,8 @@ namespace Barcodes.PDF417
 			{
 				if (model.QuietZone != value)
 				{
-					// Raise PrePropChangeEvent
-					this.OnQuietZoneChanged();
 					model.QuietZone = value;
+					this.OnQuietZoneChanged();
 					Invalidate();
 				}
 			}
@@ -879,9 +872,8 @@ namespace Barcodes.PDF417
 			{
 				if (model.Y2XRatio != value)
 				{
-					// Raise PrePropChangeEvent
-					this.OnY2XRatioChanged();
 					model.Y2XRatio = value;
+					this.OnY2XRatioChanged();
 					Invalidate();
 				}
 			}
@@ -900,9 +892,8 @@ namespace Barcodes.PDF417
 			{
 				if (model.Orientation != value)
 				{
-					// Raise PrePropChangeEvent
-					this.OnOrientationChanged();
 					model.Orientation = value;
+					this.OnOrientationChanged();
 					Invalidate();
 				}
 			}
@@ -921,9 +912,8 @@ namespace Barcodes.PDF417
 			{
 				if (model.Transparent != value)
 				{
-					// Raise PrePropChangeEvent
-					this.OnTransparentChanged();
 					model.Transparent = value;
+					this.OnTransparentChanged();
 					Invalidate();
 				}
 			}
@@ -988,9 +978,8 @@ namespace Barcodes.PDF417
 			{
 				if (model.AlignH != value)
 				{
-					// Raise PrePropChangeEvent
-					this.OnAlignHChanged();
 					model.AlignH = value;
+					this.OnAlignHChanged();
 					Invalidate();
 				}
 			}
@@ -1009,9 +998,8 @@ namespace Barcodes.PDF417
 			{
 				if (model.AlignV != value)
 				{
-					// Raise PrePropChangeEvent
-					this.OnAlignVChanged();
 					model.AlignV = value;
+					this.OnAlignVChanged();
 					Invalidate();
 				}
 			}
@@ -1030,9 +1018,8 @@ namespace Barcodes.PDF417
 			{
 				if (model.MacroPDF != value)
 				{
-					// Raise PrePropChangeEvent
-					this.OnMacroPDFChanged();
 					model.MacroPDF = value;
+					this.OnMacroPDFChanged();
 					Invalidate();
 				}
 			}
@@ -1051,9 +1038,8 @@ namespace Barcodes.PDF417
 			{
 				if (model.MacroPDFSegmentCount != value)
 				{
-					// Raise PrePropChangeEvent
-					this.OnMacroPDFSegmentCountChanged();
 					model.MacroPDFSegmentCount = value;
+					this.OnMacroPDFSegmentCountChanged();
 					Invalidate();
 				}
 			}
@@ -1072,9 +1058,8 @@ namespace Barcodes.PDF417
 			{
 				if (model.MacroPDFSegmentIdx != value)
 				{
-					// Raise PrePropChangeEvent
-					this.OnMacroPDFSegmentIdxChanged();
 					model.MacroPDFSegmentIdx = value;
+					this.OnMacroPDFSegmentIdxChanged();
 					Invalidate();
 				}
 			}
@@ -1093,9 +1078,8 @@ namespace Barcodes.PDF417
 			{
 				if (model.MacroPDFFileID != value)
 				{
-					// Raise PrePropChangeEvent
-					this.OnMacroPDFFileIDChanged();
 					model.MacroPDFFileID = value;
+					this.OnMacroPDFFileIDChanged();
 					Invalidate();
 				}
 			}
@@ -1114,9 +1098,8 @@ namespace Barcodes.PDF417
 			{
 				if (model.MacroPDFFileName != value)
 				{
-					// Raise PrePropChangeEvent
-					this.OnMacroPDFFileNameChanged();
 					model.MacroPDFFileName = value;
+					this.OnMacroPDFFileNameChanged();
 					Invalidate();
 				}
 			}
@@ -1135,9 +1118,8 @@ namespace Barcodes.PDF417
 			{
 				if (model.MacroPDFTimeStamp != value)
 				{
-					// Raise PrePropChangeEvent
-					this.OnMacroPDFTimeStampChanged();
 					model.MacroPDFTimeStamp = value;
+					this.OnMacroPDFTimeStampChanged();
 					Invalidate();
 				}
 			}
@@ -1156,9 +1138,8 @@ namespace Barcodes.PDF417
 			{
 				if (model.MacroPDFSender != value)
 				{
-					// Raise PrePropChangeEvent
-					this.OnMacroPDFSenderChanged();
 					model.MacroPDFSender = value;
+					this.OnMacroPDFSenderChanged();
 					Invalidate();
 				}
 			}
@@ -1177,9 +1158,8 @@ namespace Barcodes.PDF417
 			{
 				if (model.MacroPDFAddressee != value)
 				{
-					// Raise PrePropChangeEvent
-					this.OnMacroPDFAddresseeChanged();
 					model.MacroPDFAddressee = value;
+					this.OnMacroPDFAddresseeChanged();
 					Invalidate();
 				}
 			}
@@ -1198,9 +1178,8 @@ namespace Barcodes.PDF417
 			{
 				if (model.MacroPDFFileSize != value)
 				{
-					// Raise PrePropChangeEvent
-					this.OnMacroPDFFileSizeChanged();
 					model.MacroPDFFileSize = value;
+					this.OnMacroPDFFileSizeChanged();
 					Invalidate();
 				}
 			}
@@ -1219,9 +1198,8 @@ namespace Barcodes.PDF417
 			{
 				if (model.MacroPDFChecksum != value)
 				{
-					// Raise PrePropChangeEvent
-					this.OnMacroPDFChecksumChanged();
 					model.MacroPDFChecksum = value;
+					this.OnMacroPDFChecksumChanged();
 					Invalidate();
 				}
 			}
@@ -1241,9 +1219,8 @@ namespace Barcodes.PDF417
 				// This setter does not repaint the control.
 				if (model.JPEGQuality != value)
 				{
-					// Raise PrePropChangeEvent
-					this.OnJPEGQualityChanged();
 					model.JPEGQuality = value;
+					this.OnJPEGQualityChanged();
 				}
 			}
 		}
@@ -1261,10 +1238,9 @@ namespace Barcodes.PDF417
 			{
 				if (model.FreezeEncode != value)
 				{
-					// Raise PrePropChangeEvent
-					this.OnFreezeEncodeChanged();
 					// The model is updated before the repaint decision below.
 					model.FreezeEncode = value;
+					this.OnFreezeEncodeChanged();
 
 					// Freezing does not repaint; unfreezing repaints once so that changes made
 					// while frozen become visible.
