@@ -196,14 +196,13 @@ namespace App.Strings
 		internal const uint StopPattern = 0x3fa29;
 
 		/// <summary>
-		/// Fills the cluster tables: cluster0 and cluster3 hold the standard's clusters 0 and 3,
-		/// cluster1 holds cluster 6.
+		/// Fills the cluster tables, each with the standard's cluster of its number.
 		/// </summary>
 		private void Setup()
 		{
 			System.Array.Copy(patterns, 0, cluster0, 0, 929);
 			System.Array.Copy(patterns, 929, cluster3, 0, 929);
-			System.Array.Copy(patterns, 1858, cluster1, 0, 929);
+			System.Array.Copy(patterns, 1858, cluster6, 0, 929);
 		}
 
 		/// <summary>
@@ -218,7 +217,7 @@ namespace App.Strings
 				case 1:
 					return cluster3[codeword];
 				default:
-					return cluster1[codeword];
+					return cluster6[codeword];
 			}
 		}
 		#endregion Symbol character patterns

@@ -9,7 +9,7 @@ namespace App.Strings
 		/// </summary>
 		private uint[,] mapping = new uint[100,100];
 		private uint[] cluster0 = new uint[929];
-		private uint[] cluster1 = new uint[929];
+		private uint[] cluster6 = new uint[929];
 		private uint[] cluster3 = new uint[929];
 		#endregion Variables
 
