@@ -1,6 +1,6 @@
 namespace App.Strings
 {
-	#region CodeWords class
+	#region CodewordPair class
 	/// <summary>
 	/// Pairs a codeword with a flag.
 	/// </summary>
@@ -9,11 +9,11 @@ namespace App.Strings
 		public ushort	codeword;
 		public bool		flag;
 
-		public CodewordPair(ushort s, bool b)
+		public CodewordPair(ushort codeword, bool flag)
 		{
-			codeword	= s;
-			flag = b;
+			this.codeword = codeword;
+			this.flag = flag;
 		}
 	};
-	#endregion CodeWords class
+	#endregion CodewordPair class
 }
