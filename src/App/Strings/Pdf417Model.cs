@@ -92,7 +92,7 @@ namespace App.Strings
 			compactionMode	= Barcodes.PDF417.CompactionModes.cmAuto;
 
 			// Three rows is the MinRows lower bound below.
-			dataRows			= 3;
+			dataRows			= MinRows;
 			// Zero requested columns, below MinColumns.
 			dataColumns			= 0;
 			compactPdf			= false;
