@@ -134,7 +134,7 @@ namespace App.Strings
 					if (formats[kind] == ImageFormat.Jpeg)
 					{
 						EncoderParameters quality = new EncoderParameters(1);
-						quality.Param[0] = new EncoderParameter(System.Drawing.Imaging.Encoder.Quality, (long)jpegQuality);
+						quality.Param[0] = new EncoderParameter(System.Drawing.Imaging.Encoder.Quality, jpegQuality);
 						image.Save(fileName, Array.Find(ImageCodecInfo.GetImageEncoders(), codec => codec.FormatID == ImageFormat.Jpeg.Guid), quality);
 					}
 					else
